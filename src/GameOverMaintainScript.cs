@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class GameOverMaintainScript : MonoBehaviour {
+
+	void Start () {
+	}
+	
+	void Update () {
+	}
+}

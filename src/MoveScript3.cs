@@ -1,0 +1,387 @@
+/*
+ * Runs a timed quiz-race level on the iTween path "New Path 1" with a 90-second limit and the
+ * "questions" resource, whatever the level number. Start loads the questions and begins the
+ * once-a-second Counting. Update drives speed, fuel and path position, and OnGUI draws the HUD and
+ * the question. A picked answer schedules next, which tunes termV and moves on; passing the limit
+ * loads the next scene.
+ */
+using UnityEngine;
+using System.Xml;
+
+using System.IO;
+public class MoveScript3 : MonoBehaviour {
+		private int CountDown=3;
+	private float pathPosition; 
+	private Vector3[] controlPath; 
+	private Vector3 coordinateOnPath; 
+	/// <summary>
+	/// Path fraction covered per second; at 0.01 a lap lasts 100 seconds.
+	/// </summary>
+	private float playerSpeed=0.01f;
+	public bool CountFinish=true;
+	float a=0.06f;
+	public float termV=0.01f;
+	/// <summary>
+	/// Ranges from 1 down to 0; draining at fuelLoss 0.02 per second, a full tank lasts 50 seconds.
+	/// </summary>
+	public float fuel=1;
+	public float fuelLoss=0.02f;
+	private GameObject tyre1;
+	private GameObject tyre2;
+	private GameObject tyre3;
+	private GameObject tyre4;
+	public Texture tex;
+	public GUIText Count2;
+	
+	public GUIContent content;
+	public Transform prefab;
+	
+	public GUIStyle mystyle;
+	public GUIStyle mystyle2;
+	public GUIStyle mystyle3;
+	public GUIStyle mystyle4;
+	public GUIStyle mystyle5;
+	public bool LEVEL1;
+	public bool LEVEL2;
+	public Object LEVEL;
+	
+	public int Sec;
+	private Question2[] questions;
+	public GUIStyle tex1;
+	public GUIStyle tex2;
+	public GUIStyle tex3;
+	
+	bool one;
+	bool two;
+	bool three;
+	bool four;
+	int qno;
+	bool CORRECT;
+	int leveltime;
+	LevelGlobal2 levelglobal;
+	string filename;
+	public Level level;
+	
+	
+	public Material[] green;
+	public Material[] black;
+	public Material[] orange;
+	public Material[] violet;
+	public Material[] red;
+	public Car car;
+
+	void Start () {
+	
+		
+	
+		GameObject levelObject=GameObject.Find("Level");
+		level=levelObject.GetComponent<Level>();
+		levelglobal=new LevelGlobal2();
+		filename="questions";
+		leveltime=90;
+		
+		
+		// Without a Level component, a new Level is made with Levelno 1 so the end-of-level check
+		// has a number to read.
+		if(level==null){
+			level=new Level();
+			level.Levelno=1;
+		}
+		
+		
+		
+		Screen.SetResolution(1024, 768, true);
+		Screen.orientation = ScreenOrientation.Landscape;
+		// There is room for 40 questions only, so the resource must hold no more.
+		questions =new Question2[40];
+		
+		TextAsset txtAsset = (TextAsset)Resources.Load(filename, typeof(TextAsset));
+		
+		XmlDocument xmlDoc = new XmlDocument();
+		xmlDoc.Load(new StringReader(txtAsset.text));
+		
+		XmlNodeList nodes = xmlDoc.SelectNodes("/Level1/question");
+		int i=0;
+		foreach(XmlNode node in nodes)
+		{
+			// Children are read by position: number, text, correct answer 1–4, answers A to D.
+			int qno =int.Parse(node.ChildNodes.Item(0).InnerText);
+			string para=node.ChildNodes.Item(1).InnerText;
+			int res=int.Parse(node.ChildNodes.Item(2).InnerText);
+			string ansA=node.ChildNodes.Item(3).InnerText;
+			string ansB=node.ChildNodes.Item(4).InnerText;
+			string ansC=node.ChildNodes.Item(5).InnerText;
+			string ansD=node.ChildNodes.Item(6).InnerText;
+			questions[i] = new Question2(qno,para,res,ansA,ansB,ansC,ansD);
+			i++;
+			
+		}
+		mystyle.normal.textColor = Color.yellow;
+		mystyle3.normal.textColor = Color.yellow;
+		mystyle5.normal.textColor = Color.yellow;
+		
+		
+		controlPath=  iTweenPath.GetPath("New Path 1");
+
+		// Counting ticks at one second and then every second, taking CountDown from 3 to 0 by
+		// about three seconds.
+		InvokeRepeating("Counting",1,1);
+
+		tyre1 = GameObject.Find("/Car_01/tyres/TyreLeft_Down");
+	
+		tyre2 = GameObject.Find("/Car_01/TyreLeft_up");
+		tyre3 = GameObject.Find("/Car_01/TyreRight_down");
+		
+		
+		tyre4 = GameObject.Find("/Car_01/TyreRight_up");
+		
+		tex1.normal.textColor = Color.white;
+		
+		tex2.normal.textColor =Color.white;
+		
+		tex3.normal.textColor =Color.white;
+		
+	}
+	void OnGUI()
+	{GUI.depth=0;
+		
+		
+		
+		if(CountDown>0)
+		{
+			GUI.Label(new Rect(Screen.width/2-75,100f,150,100),CountDown.ToString(),mystyle);
+		}
+		else{
+			
+			GUI.Label(new Rect(5f,0f,176f,28f),string.Empty,mystyle2);
+			
+			GUI.Label(new Rect(870f,0f,50,50),Sec.ToString()+":00",mystyle3);
+			GUI.Label(new Rect(17,7,153*fuel,12),string.Empty,mystyle4);
+			
+			GUI.Label(new Rect(500,0,100f,100),questions[qno].para,mystyle5);
+			
+			if(one){
+				// A pressed answer turns into a label, tex2 when correct and tex3 when not.
+				if(questions[qno].CorrectAns==1){
+					GUI.Label(new Rect(500,50,50,50),questions[qno].AnsA,tex2);
+					CORRECT=true;
+					// This runs on every GUI pass while the answer shows, queueing next many
+					// times; next's CancelInvoke removes the rest, so qno advances once, about a
+					// second later.
+					Invoke("next",1);
+					
+				}
+				else{GUI.Label(new Rect(500,50,50,50),questions[qno].AnsA,tex3);
+					Invoke("next",1);
+					
+				}
+				
+			}
+			else if(GUI.Button(new Rect(500,50,50,50),questions[qno].AnsA,tex1))
+			{
+				one=true;
+				
+			}
+			if(two){
+				if(questions[qno].CorrectAns==2){
+					GUI.Label(new Rect(500,90,50,50),questions[qno].AnsB,tex2);
+					CORRECT=true;
+					Invoke("next",1);
+				}
+				else{GUI.Label(new Rect(500,90,50,50),questions[qno].AnsB,tex3);
+					Invoke("next",1);
+					
+				}
+				
+			}
+			else if(GUI.Button(new Rect(500,90,50,50),questions[qno].AnsB,tex1))
+			{
+				two=true;
+				
+			}
+			if(three){
+				if(questions[qno].CorrectAns==3){
+					GUI.Label(new Rect(500,130,50,50),questions[qno].AnsC,tex2);
+					CORRECT=true;
+					Invoke("next",1);
+				}
+				else{GUI.Label(new Rect(500,130,50,50),questions[qno].AnsC,tex3);
+					Invoke("next",1);
+					
+				}
+				
+			}
+			else if(GUI.Button(new Rect(500,130,50,50),questions[qno].AnsC,tex1))
+			{
+				three=true;
+				
+			}
+			if(four){
+				if(questions[qno].CorrectAns==4){
+					
+					GUI.Label(new Rect(500,170,50,50),questions[qno].AnsD,tex2);
+					
+					CORRECT=true;
+					
+					Invoke("next",1);
+					
+					
+				}
+				else{
+					
+					GUI.Label(new Rect(500,170,50,50),questions[qno].AnsD,tex3);
+					Invoke("next",1);
+					
+				}
+				
+			}
+			else if(GUI.Button(new Rect(500,170,50,50),questions[qno].AnsD,tex1))
+			{
+				four=true;
+				
+			}
+			
+			
+			CountFinish=false;
+			
+		}
+	}
+	void next()
+	{
+		if(CORRECT){
+			// Correct answers add 0.05 while termV is below 0.3; from 0.01, six of them reach the
+			// 0.31 ceiling.
+			if(termV<0.3){
+				termV+=0.05f;
+			}
+		}
+		else
+		{
+			// A wrong answer lowers termV by 0.05 only above speed 0.1.
+			if(playerSpeed>0.1f){
+				termV-=0.05f;
+			}
+		}
+		qno++;
+		CancelInvoke();
+		one=false;
+		two=false;
+		three=false;
+		four=false;
+		CORRECT=false;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		
+		
+
+		Debug.Log(termV);
+		
+		
+		// The 3 removes the countdown time, so the timer starts at 0 when the car moves.
+		Sec=(int)Time.timeSinceLevelLoad-3;
+		if(!CountFinish){
+			if(fuel>0)
+			{
+				fuel-=fuelLoss*Time.deltaTime;
+				if(pathPosition>=1) {
+					pathPosition=0;
+				}
+				// Space accelerates by a per second without limit; without it the speed steps by a
+				// per second toward termV from above or below, hovering around it.
+				if(Input.GetKey("space"))
+				{
+					
+					playerSpeed+=a*Time.deltaTime;
+				}
+				
+				else if(playerSpeed>=termV){
+					playerSpeed-=a*Time.deltaTime;
+
+				}
+				else if(playerSpeed<termV){
+					playerSpeed+=a*Time.deltaTime;
+					
+				}
+				
+			}
+			else{
+				// Out of fuel, the speed falls at 3a, 0.18 per second, while it is still positive.
+				if(playerSpeed>0){
+					playerSpeed-=3*a*Time.deltaTime;
+				}
+			}
+			pathPosition += playerSpeed*Time.deltaTime;
+			
+			coordinateOnPath = iTween.PointOnPath(controlPath, pathPosition); 	
+			iTween.MoveUpdate(gameObject, iTween.Hash("position", coordinateOnPath,"time", Time.deltaTime, "orienttopath", true,"easetype",iTween.EaseType.linear));
+			// Tyre spin is 10000 × speed degrees per second, so speed 0.01 gives 100 degrees per
+			// second.
+			tyre1.transform.Rotate(10000*Time.deltaTime*playerSpeed,0,0);
+			
+			tyre2.transform.Rotate(10000*Time.deltaTime*playerSpeed,0,0);
+			tyre3.transform.Rotate(10000*Time.deltaTime*playerSpeed,0,0);
+			
+			tyre4.transform.Rotate(10000*Time.deltaTime*playerSpeed,0,0);
+		}
+		
+		// Below level 2, the number is saved under the PlayerPrefs key Level, Levelno increments
+		// and scene 5 loads; otherwise Levelno increments and scene 9 loads.
+		if( Sec>leveltime){
+			if(level.Levelno<2){
+				PlayerPrefs.SetInt("Level",level.Levelno);
+				level.Levelno++;
+				Application.LoadLevel(5);
+			}
+			else{
+				level.Levelno++;
+				Application.LoadLevel(9);
+				
+				
+			}
+		}
+	}
+	void Counting()
+	{
+		
+		if(CountDown==0){
+			CancelInvoke();
+			CountFinish=false;
+		}
+		else{
+			CountDown--;
+		}
+	}
+	
+}
+
+/// <summary>
+/// CorrectAns holds 1–4, naming which of AnsA to AnsD OnGUI treats as right.
+/// </summary>
+public class Question2 {
+	public int Qno;
+	public string para;
+	public int CorrectAns;
+	public string AnsA;
+	public string AnsB;
+	public string AnsC;
+	public string AnsD;
+	
+	public Question2(int qno,string para,int correctans,string ansa,string ansb,string ansc,string ansd)
+	{
+		Qno=qno;
+		this.para=para;
+		CorrectAns=correctans;
+		AnsA=ansa;
+		AnsB=ansb;
+		AnsC=ansc;
+		AnsD=ansd;
+	}
+}
+
+public class LevelGlobal2 : Object {
+	public int levelno;
+}
