@@ -37,7 +37,7 @@ public class FuelScript : MonoBehaviour {
 		if(Application.platform == RuntimePlatform.Android)
 		{
 
-			if(Input.GetTouch(0).phase==TouchPhase.Began|| Input.GetTouch(0).phase==TouchPhase.Ended || Input.GetTouch(0).phase==TouchPhase.Moved|| Input.GetTouch(0).phase==TouchPhase.Stationary)
+			if(Input.touchCount>0 && (Input.GetTouch(0).phase==TouchPhase.Began|| Input.GetTouch(0).phase==TouchPhase.Ended || Input.GetTouch(0).phase==TouchPhase.Moved|| Input.GetTouch(0).phase==TouchPhase.Stationary))
 			{
 				RaycastHit hit = new RaycastHit();
 			

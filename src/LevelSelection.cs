@@ -125,13 +125,14 @@ Screen.orientation = ScreenOrientation.Landscape ;
 
 		
 // With no settings object, sound counts as on and the listener is left alone. With one, its saved
-// choice picks the icon (tex3 on, tex4 off) and pauses and mutes, or resumes and unmutes, the
-// global AudioListener.
+// choice sets soundOn, picks the icon (tex3 on, tex4 off) and pauses and mutes, or resumes and
+// unmutes, the global AudioListener.
 if (gobj == null)
 {soundOn = true;}
 else
 {	gobj = GameObject.Find("settings");
 	settings = gobj.GetComponent<Settings>();
+	soundOn = settings.SoundOn;
 	if (settings.SoundOn == true)
 	{	gs4.normal.background = tex3;
 		AudioListener.pause = false ;
@@ -156,26 +157,22 @@ else
 	{Loadingtext.SetActive(true);
 	level.Levelno = 2;
 		Application.LoadLevel(3);
-	async.allowSceneActivation = true ;
 	}
 	void OnLevel3()
 	{Loadingtext.SetActive(true);
 	level.Levelno = 3;
-	Application.LoadLevel(3);
-	async.allowSceneActivation = true ;}
+	Application.LoadLevel(3);}
 
 	void OnLevel4()
 	{Loadingtext.SetActive(true);
 	level.Levelno = 4;
 	Application.LoadLevel(3);
-	async.allowSceneActivation = true ;
 	}
 
 	void OnLevel5()
 	{Loadingtext.SetActive(true);
 	level.Levelno = 5;
 	Application.LoadLevel(3);
-	async.allowSceneActivation = true ;
 	}
 	
 	/// <summary>

@@ -118,8 +118,8 @@ public class MoveScript2 : MonoBehaviour {
 		
 		Screen.SetResolution(1024, 768, true);
 		Screen.orientation = ScreenOrientation.Landscape;
-		// There is fixed room for 40 questions, so the resource must list no more.
-		questions =new Question[40];
+		// There is fixed room for 73 questions, as FlScript keeps, so the resource must list no more.
+		questions =new Question[73];
 		
 		TextAsset txtAsset = (TextAsset)Resources.Load(filename, typeof(TextAsset));
 		

@@ -92,8 +92,8 @@ public class MoveScript3 : MonoBehaviour {
 		
 		Screen.SetResolution(1024, 768, true);
 		Screen.orientation = ScreenOrientation.Landscape;
-		// There is room for 40 questions only, so the resource must hold no more.
-		questions =new Question2[40];
+		// There is room for 73 questions only, as FlScript keeps, so the resource must hold no more.
+		questions =new Question2[73];
 		
 		TextAsset txtAsset = (TextAsset)Resources.Load(filename, typeof(TextAsset));
 		

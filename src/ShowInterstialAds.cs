@@ -8,7 +8,7 @@ using UnityEngine;
 
 
 
-public class Showinterstialads : Prime31.MonoBehaviourGUI
+public class ShowInterstialAds : Prime31.MonoBehaviourGUI
 {
 		
 	
