@@ -918,6 +918,7 @@ if(fuel<0.5)
 			{
 				if(noclick)
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel(2);
 				}
 				
