@@ -41,8 +41,8 @@ public class iTween {
 	}
 
 	/// <summary>
-	/// Moves the object to "position", facing the way it moved when "orienttopath" is true, or
-	/// looking at "looktarget".
+	/// Moves the object to "position", facing the way it moved when "orienttopath" is true (a move
+	/// too small to have a direction leaves it turned as it was), or looking at "looktarget".
 	/// </summary>
 	public static void MoveUpdate (GameObject target, Hashtable args) {
 		Transform t = target.transform;
@@ -50,7 +50,7 @@ public class iTween {
 		t.position = (Vector3)args["position"];
 		if (args.ContainsKey("looktarget"))
 			t.LookAt((Vector3)args["looktarget"]);
-		else if (true.Equals(args["orienttopath"]))
+		else if (true.Equals(args["orienttopath"]) && Length(t.position - from) > 0.001f)
 			t.LookAt(t.position + (t.position - from));
 	}
 }
