@@ -29,11 +29,11 @@ public static class Game {
 		while (!Player.quit && (line = Console.ReadLine()) != null) {
 			string[] words = line.Trim().Split(' ', 2);
 			string arg = words.Length > 1 ? words[1].Trim() : "";
-			string[] args2 = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			string[] values = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			try {
 				switch (words[0]) {
 				case "click":
-					Player.Click(float.Parse(args2[0]), float.Parse(args2[1]));
+					Player.Click(float.Parse(values[0]), float.Parse(values[1]));
 					break;
 				case "tap":
 					if (GameObject.Find(arg) == null)
@@ -41,7 +41,7 @@ public static class Game {
 					Player.Tap(arg);
 					break;
 				case "key":
-					Player.Hold(args2[0], args2.Length > 1 ? float.Parse(args2[1]) : 0);
+					Player.Hold(values[0], values.Length > 1 ? float.Parse(values[1]) : 0);
 					break;
 				case "wait":
 					Player.Wait(float.Parse(arg));
