@@ -32,7 +32,7 @@ public class JobTests : Play {
 		Player.Wait(0.2f);
 		Assert.Equal(2, Application.loadedLevel);
 		Load(0);
-		Player.Hold("Escape", 0);
+		Key("Escape");
 		Press("mystyle5");
 		Assert.Contains("OpenURL https://play.google.com/store/apps/details?id=", log.ToString());
 		Player.Wait(4);
@@ -50,7 +50,7 @@ public class JobTests : Play {
 		Player.Wait(0.2f);
 		Assert.Equal(7, Application.loadedLevel);
 		Load(6);
-		Player.Hold("Escape", 0);
+		Key("Escape");
 		Assert.True(Player.quit);
 	}
 
@@ -67,8 +67,7 @@ public class JobTests : Play {
 		Press("gs7");
 		Assert.Equal(0, Application.loadedLevel);
 		Load(2);
-		Player.Hold("Escape", 0);
-		Player.Frame();
+		Key("Escape");
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
@@ -115,8 +114,7 @@ public class JobTests : Play {
 		Press("BackButton");
 		Assert.Equal(2, Application.loadedLevel);
 		Load(3);
-		Player.Hold("Escape", 0);
-		Player.Frame();
+		Key("Escape");
 		Assert.Equal(2, Application.loadedLevel);
 	}
 
@@ -156,7 +154,7 @@ public class JobTests : Play {
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(AudioListener.pause);
 		Assert.Null(Drawn("texNo"));
-		Player.Hold("Escape", 0);
+		Key("Escape");
 		Assert.NotNull(Drawn("texNo"));
 		Press("texYes");
 		Press("HomeButton");
@@ -210,8 +208,7 @@ public class JobTests : Play {
 		Press("mystyle");
 		Assert.Equal(5, Application.loadedLevel);
 		Load(1);
-		Player.Hold("Escape", 0);
-		Player.Frame();
+		Key("Escape");
 		Assert.Equal(3, Application.loadedLevel);
 	}
 

@@ -56,6 +56,12 @@ public abstract class Play : IDisposable {
 		Player.Frame();
 	}
 
+	/// <summary>Holds a key for one frame, then runs one frame more, as the start's key command does.</summary>
+	protected static void Key (string name) {
+		Player.Hold(name, 0);
+		Player.Frame();
+	}
+
 	protected static void Click (string style, string text = null) {
 		GUILine g = Drawn(style, text);
 		Player.Click(g.rect.x + g.rect.width / 2, g.rect.y + g.rect.height / 2);

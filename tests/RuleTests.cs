@@ -97,7 +97,7 @@ public class RuleTests : Play {
 		foreach (int n in new[] { 1, 3 }) {
 			Load(4, n);
 			Player.Wait(5);
-			Player.Hold("Escape", 0);
+			Key("Escape");
 			Press("texNo");
 			Player.Frame();
 			Assert.Equal(2, Application.loadedLevel);
