@@ -2,6 +2,8 @@
  * Plain stand-in of Unity's built-in components and assets: no rendering, no physics, no sound.
  * Assets carry only a name; a Collider's Raycast hits only the object that the player taps.
  */
+using System.Linq;
+
 namespace UnityEngine
 {
 	public class Renderer : Component {
@@ -19,10 +21,7 @@ namespace UnityEngine
 	public class Camera : Behaviour {
 		/// <summary>The scene's first camera.</summary>
 		public static Camera main {
-			get {
-				GameObject o = Player.objects.Find(g => g.GetComponent<Camera>() != null);
-				return o == null ? null : o.GetComponent<Camera>();
-			}
+			get { return Player.objects.Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null); }
 		}
 
 		public Ray ScreenPointToRay (Vector3 position) {
