@@ -203,7 +203,7 @@ public class CarRotate : MonoBehaviour {
 			
 		}
 		
-		if (GUI.Button (new Rect (Screen.width - 112, Screen.height - 75, 75, 75), string.Empty, tex12))
+		if (GUI.Button (new Rect (Screen.width - 112, Screen.height - 75, 75, 75), string.Empty, tex12) && !load)
 		{
 			Loadingtext.SetActive(true);
 			audio.Stop();

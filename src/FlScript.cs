@@ -425,7 +425,7 @@ fuelbox2 = (Transform)Instantiate(fuelbox, new Vector3(3.25f,5,82.4f),Quaternion
 		halo2.enabled =false;
 		
 		
-		int ndx = UnityEngine.Random.Range(1,68);
+		int ndx = UnityEngine.Random.Range(0,currlist.Count);
 		qno= currlist[ndx];
 	
 	}
@@ -787,7 +787,7 @@ if(fuel<0.5)
 				}
 
 			}
-			else if(GUI.Button(new Rect(277,675,80,75),questions[qno].AnsA,tex1)&&!pause)
+			else if(GUI.Button(new Rect(277,675,80,75),questions[qno].AnsA,tex1)&&!pause&&!(one||two||three||four))
 			{
 				Debug.Log(audio2);
 				
@@ -823,7 +823,7 @@ if(fuel<0.5)
 				}
 
 			}
-			else if(GUI.Button(new Rect(377,675,80,75),questions[qno].AnsB,tex1)&&!pause)
+			else if(GUI.Button(new Rect(377,675,80,75),questions[qno].AnsB,tex1)&&!pause&&!(one||two||three||four))
 			{
 				Debug.Log(audio2);
 				
@@ -861,7 +861,7 @@ if(fuel<0.5)
 				}
 
 			}
-			else if(GUI.Button(new Rect(477,675,80,75),questions[qno].AnsC,tex1)&&!pause)
+			else if(GUI.Button(new Rect(477,675,80,75),questions[qno].AnsC,tex1)&&!pause&&!(one||two||three||four))
 			{
 				Debug.Log(audio2);
 				
@@ -897,7 +897,7 @@ if(fuel<0.5)
 				}
 
 			}
-			else if(GUI.Button(new Rect(577,675,80,75),questions[qno].AnsD,tex1)&&!pause)
+			else if(GUI.Button(new Rect(577,675,80,75),questions[qno].AnsD,tex1)&&!pause&&!(one||two||three||four))
 			{
 				Debug.Log(audio2);
 				
@@ -1006,18 +1006,18 @@ if(fuel<0.5)
 		
 		prevRandom1 = qno;
 
-		if(exhlist.Count == 68)
+		if(exhlist.Count == 70)
 		{
 			exhlist.Clear();
 			currlist.Clear();
 			
-			for(int i=0;i<68;i++)
+			for(int i=0;i<70;i++)
 			{
 				currlist.Add(i);
 				Debug.Log(currlist[i]);
 			}
 		}
-		qno=currlist[UnityEngine.Random.Range(1,currlist.Count-1)];
+		qno=currlist[UnityEngine.Random.Range(0,currlist.Count)];
 		
 		
 		one=false;

@@ -41,7 +41,7 @@ public class FuelScript : MonoBehaviour {
 			{
 				RaycastHit hit = new RaycastHit();
 			
-				if(collider.Raycast(Camera.main.ScreenPointToRay(Input.GetTouch(0).position),out hit,400))//for virtual screen
+				if((fls.movstart || fls.rotstart) && collider.Raycast(Camera.main.ScreenPointToRay(Input.GetTouch(0).position),out hit,400))//for virtual screen
 				{
 					fls.fuel= fls.fuel+0.5f;
 			

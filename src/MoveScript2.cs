@@ -186,7 +186,7 @@ public class MoveScript2 : MonoBehaviour {
 			
 			if(one){
 				// The picked answer's button becomes a label, styled tex2 if it is right and tex3
-				// if it is wrong.
+				// if it is wrong; until next, the other buttons take no click.
 				if(questions[qno].CorrectAns==1){
 					GUI.Label(new Rect(500,50,50,50),questions[qno].AnsA,tex2);
 					CORRECT=true;
@@ -202,7 +202,7 @@ public class MoveScript2 : MonoBehaviour {
 					}
 				
 			}
-			else if(GUI.Button(new Rect(500,50,50,50),questions[qno].AnsA,tex1))
+			else if(GUI.Button(new Rect(500,50,50,50),questions[qno].AnsA,tex1)&&!(one||two||three||four))
 			{
 				one=true;
 				
@@ -219,7 +219,7 @@ public class MoveScript2 : MonoBehaviour {
 					}
 				
 			}
-			else if(GUI.Button(new Rect(500,90,50,50),questions[qno].AnsB,tex1))
+			else if(GUI.Button(new Rect(500,90,50,50),questions[qno].AnsB,tex1)&&!(one||two||three||four))
 			{
 				two=true;
 				
@@ -236,7 +236,7 @@ public class MoveScript2 : MonoBehaviour {
 				}
 				
 			}
-			else if(GUI.Button(new Rect(500,130,50,50),questions[qno].AnsC,tex1))
+			else if(GUI.Button(new Rect(500,130,50,50),questions[qno].AnsC,tex1)&&!(one||two||three||four))
 			{
 				three=true;
 				
@@ -260,7 +260,7 @@ public class MoveScript2 : MonoBehaviour {
 					}
 				
 			}
-			else if(GUI.Button(new Rect(500,170,50,50),questions[qno].AnsD,tex1))
+			else if(GUI.Button(new Rect(500,170,50,50),questions[qno].AnsD,tex1)&&!(one||two||three||four))
 			{
 				four=true;
 				
@@ -290,12 +290,17 @@ public class MoveScript2 : MonoBehaviour {
 		}
 		else
 		{
-			// A wrong answer costs 0.05 only when the car is going faster than 0.1.
-			if(playerSpeed>0.1f){
+			// A wrong answer costs 0.05 only when the car is going faster than 0.1, and never takes
+			// termV below its start of 0.01.
+			if(playerSpeed>0.1f&&termV>0.05f){
 				termV-=0.05f;
 			}
 		}
 		qno++;
+		// After the last loaded question the first comes again.
+		if(qno==questions.Length||questions[qno]==null){
+			qno=0;
+		}
 		CancelInvoke();
 		one=false;
 		two=false;

@@ -161,7 +161,8 @@ public class MoveScript3 : MonoBehaviour {
 			GUI.Label(new Rect(500,0,100f,100),questions[qno].para,mystyle5);
 			
 			if(one){
-				// A pressed answer turns into a label, tex2 when correct and tex3 when not.
+				// A pressed answer turns into a label, tex2 when correct and tex3 when not; until
+				// next, the other buttons take no click.
 				if(questions[qno].CorrectAns==1){
 					GUI.Label(new Rect(500,50,50,50),questions[qno].AnsA,tex2);
 					CORRECT=true;
@@ -177,7 +178,7 @@ public class MoveScript3 : MonoBehaviour {
 				}
 				
 			}
-			else if(GUI.Button(new Rect(500,50,50,50),questions[qno].AnsA,tex1))
+			else if(GUI.Button(new Rect(500,50,50,50),questions[qno].AnsA,tex1)&&!(one||two||three||four))
 			{
 				one=true;
 				
@@ -194,7 +195,7 @@ public class MoveScript3 : MonoBehaviour {
 				}
 				
 			}
-			else if(GUI.Button(new Rect(500,90,50,50),questions[qno].AnsB,tex1))
+			else if(GUI.Button(new Rect(500,90,50,50),questions[qno].AnsB,tex1)&&!(one||two||three||four))
 			{
 				two=true;
 				
@@ -211,7 +212,7 @@ public class MoveScript3 : MonoBehaviour {
 				}
 				
 			}
-			else if(GUI.Button(new Rect(500,130,50,50),questions[qno].AnsC,tex1))
+			else if(GUI.Button(new Rect(500,130,50,50),questions[qno].AnsC,tex1)&&!(one||two||three||four))
 			{
 				three=true;
 				
@@ -235,7 +236,7 @@ public class MoveScript3 : MonoBehaviour {
 				}
 				
 			}
-			else if(GUI.Button(new Rect(500,170,50,50),questions[qno].AnsD,tex1))
+			else if(GUI.Button(new Rect(500,170,50,50),questions[qno].AnsD,tex1)&&!(one||two||three||four))
 			{
 				four=true;
 				
@@ -257,12 +258,17 @@ public class MoveScript3 : MonoBehaviour {
 		}
 		else
 		{
-			// A wrong answer lowers termV by 0.05 only above speed 0.1.
-			if(playerSpeed>0.1f){
+			// A wrong answer lowers termV by 0.05 only above speed 0.1, and never below its start of
+			// 0.01.
+			if(playerSpeed>0.1f&&termV>0.05f){
 				termV-=0.05f;
 			}
 		}
 		qno++;
+		// After the last loaded question the first comes again.
+		if(qno==questions.Length||questions[qno]==null){
+			qno=0;
+		}
 		CancelInvoke();
 		one=false;
 		two=false;

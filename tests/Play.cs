@@ -72,4 +72,31 @@ public abstract class Play : IDisposable {
 		string[] w = question.Split(' ');
 		return (w[1] == "+" ? int.Parse(w[0]) + int.Parse(w[2]) : int.Parse(w[0]) - int.Parse(w[2])).ToString();
 	}
+
+	/// <summary>A wrong answer among the drawn buttons.</summary>
+	protected static string Wrong () {
+		return Player.gui.First(g => g.style == "tex1" && g.text != Answer(Drawn("mystyle5").text)).text;
+	}
+
+	/// <summary>
+	/// A quiz race after its countdown: a wrong answer at speed and a wrong pick before the right one
+	/// leave termV at its start, a right one raises it, and the questions go on past the last one.
+	/// </summary>
+	protected static void QuizAnswers (Func<float> termV) {
+		Player.Hold("space", 3);
+		Press("tex1", Wrong());
+		Player.Wait(1.1f);
+		Assert.Equal(0.01, termV(), 3);
+		Press("tex1", Wrong());
+		Press("tex1", Answer(Drawn("mystyle5").text));
+		Player.Wait(1.1f);
+		Assert.Equal(0.01, termV(), 3);
+		Press("tex1", Answer(Drawn("mystyle5").text));
+		Player.Wait(1.1f);
+		Assert.Equal(0.06, termV(), 3);
+		for (int i = 0; i < 68; i++) {
+			Press("tex1", Answer(Drawn("mystyle5").text));
+			Player.Wait(1.05f);
+		}
+	}
 }
