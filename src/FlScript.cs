@@ -1006,7 +1006,7 @@ if(fuel<0.5)
 		
 		prevRandom1 = qno;
 
-		if(exhlist.Count == 70)
+		if(currlist.Count == 0)
 		{
 			exhlist.Clear();
 			currlist.Clear();

@@ -125,7 +125,7 @@ public class JobTests : Play {
 		Player.Wait(5);
 		Car2Script rival = Script<Car2Script>("car_02");
 		float behind = Field<float>(rival, "pathPosition");
-		Press("tex1", Answer(Drawn("mystyle5").text));
+		Press("tex1", Right());
 		Player.Wait(0.4f);
 		Assert.Equal(10, level.score);
 		Assert.Equal(1, level.CorrectAnswer);
@@ -137,7 +137,7 @@ public class JobTests : Play {
 		Assert.Equal(10, level.score);
 		Assert.True(Field<float>(rival, "pathPosition") > behind);
 		Press("tex1", Wrong());
-		Press("tex1", Answer(Drawn("mystyle5").text));
+		Press("tex1", Right());
 		Player.Wait(1);
 		Assert.Equal(2, level.WrongAnswer);
 		Assert.Equal(10, level.score);

@@ -73,9 +73,14 @@ public abstract class Play : IDisposable {
 		return (w[1] == "+" ? int.Parse(w[0]) + int.Parse(w[2]) : int.Parse(w[0]) - int.Parse(w[2])).ToString();
 	}
 
+	/// <summary>The right answer to the drawn question.</summary>
+	protected static string Right () {
+		return Answer(Drawn("mystyle5").text);
+	}
+
 	/// <summary>A wrong answer among the drawn buttons.</summary>
 	protected static string Wrong () {
-		return Player.gui.First(g => g.style == "tex1" && g.text != Answer(Drawn("mystyle5").text)).text;
+		return Player.gui.First(g => g.style == "tex1" && g.text != Right()).text;
 	}
 
 	/// <summary>
@@ -88,14 +93,14 @@ public abstract class Play : IDisposable {
 		Player.Wait(1.1f);
 		Assert.Equal(0.01, termV(), 3);
 		Press("tex1", Wrong());
-		Press("tex1", Answer(Drawn("mystyle5").text));
+		Press("tex1", Right());
 		Player.Wait(1.1f);
 		Assert.Equal(0.01, termV(), 3);
-		Press("tex1", Answer(Drawn("mystyle5").text));
+		Press("tex1", Right());
 		Player.Wait(1.1f);
 		Assert.Equal(0.06, termV(), 3);
 		for (int i = 0; i < 68; i++) {
-			Press("tex1", Answer(Drawn("mystyle5").text));
+			Press("tex1", Right());
 			Player.Wait(1.05f);
 		}
 	}
