@@ -191,15 +191,19 @@ public class FlScript : MonoBehaviour {
 			audio2.volume =1.0f;
 		
 			GameObject obj = GameObject.Find("Level");
-			level = obj.GetComponent <Level>();
+			if(obj!=null)
+				level = obj.GetComponent <Level>();
 		
-			level.score=0;
+			if(level!=null)
+			{
+				level.score=0;
 		
-			level.CorrectAnswer=0;
+				level.CorrectAnswer=0;
 		
-			level.WrongAnswer=0;
+				level.WrongAnswer=0;
 	
-			level.levelCleared=false;
+				level.levelCleared=false;
+			}
 		
 			levelone.normal.textColor = Color.blue;
 			leveltwo.normal.textColor = Color.blue;

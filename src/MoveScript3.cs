@@ -75,13 +75,14 @@ public class MoveScript3 : MonoBehaviour {
 		
 	
 		GameObject levelObject=GameObject.Find("Level");
-		level=levelObject.GetComponent<Level>();
+		if(levelObject!=null)
+			level=levelObject.GetComponent<Level>();
 		levelglobal=new LevelGlobal2();
 		filename="questions";
 		leveltime=90;
 		
 		
-		// Without a Level component, a new Level is made with Levelno 1 so the end-of-level check
+		// Without a Level object or component, a new Level is made with Levelno 1 so the end-of-level check
 		// has a number to read.
 		if(level==null){
 			level=new Level();
