@@ -175,12 +175,6 @@ public class FlScript : MonoBehaviour {
 		
 		qindex = new int[40];
 		
-		foreach(int j in qindex)
-		{
-			qindex[j] = j;
-		} 
-
-		
 		for(int i=0;i<qindex.Length;i++)
 		{
 			qindex[i] = i;
@@ -190,9 +184,9 @@ public class FlScript : MonoBehaviour {
 			 audio2= gameObject.AddComponent("AudioSource") as AudioSource;
 			audio2.volume =1.0f;
 		
-			GameObject obj = GameObject.Find("Level");
-			if(obj!=null)
-				level = obj.GetComponent <Level>();
+			GameObject levelObject = GameObject.Find("Level");
+			if(levelObject!=null)
+				level = levelObject.GetComponent <Level>();
 		
 			if(level!=null)
 			{
@@ -211,7 +205,7 @@ public class FlScript : MonoBehaviour {
 
 		car01 = GameObject.Find("Car_01");
 		
-		mov1 = (MoveScript2)car01.GetComponent("MoveScript2");
+		mov1 = car01.GetComponent<MoveScript2>();
 
 		car02 = GameObject.Find("car_02");
 			
@@ -222,7 +216,7 @@ public class FlScript : MonoBehaviour {
 		clipname = car01.audio.clip.ToString();
 		
 		gobj = GameObject.Find("settings");
-		settings = (Settings)gobj.GetComponent("Settings");
+		settings = gobj.GetComponent<Settings>();
 
 		if(settings.SoundOn==true)
 		{
@@ -238,15 +232,15 @@ public class FlScript : MonoBehaviour {
 		}
 		
 		
-		GameObject obj3 = GameObject.Find("CarSelect");
-		car = obj3.GetComponent<Car>();
+		GameObject carSelect = GameObject.Find("CarSelect");
+		car = carSelect.GetComponent<Car>();
 		
 		
 		Debug.Log(car);
 		
-		GameObject obj1 = GameObject.Find("/Car_01/Car_body");
+		GameObject carBody = GameObject.Find("/Car_01/Car_body");
 		
-		rend= obj1.renderer;
+		rend= carBody.renderer;
 		rend.enabled =true;
 		
 		
@@ -280,24 +274,24 @@ public class FlScript : MonoBehaviour {
 		controlPath1 = iTweenPath.GetPath("New Path 1");
 		controlPath2 = iTweenPath.GetPath("New Path 2");
 
-		mystyle = car01.GetComponent<MoveScript2>().mystyle;
+		mystyle = mov1.mystyle;
 		
 
 			
-		mystyle2 = car01.GetComponent<MoveScript2>().mystyle2;
+		mystyle2 = mov1.mystyle2;
 	
-		mystyle3 = car01.GetComponent<MoveScript2>().mystyle3;
+		mystyle3 = mov1.mystyle3;
 		
-		mystyle4 = car01.GetComponent<MoveScript2>().mystyle4;
+		mystyle4 = mov1.mystyle4;
 		
-		mystyle5 = car01.GetComponent<MoveScript2>().mystyle5;
+		mystyle5 = mov1.mystyle5;
 		
 		
-		tex1 = car01.GetComponent<MoveScript2>().tex1;
+		tex1 = mov1.tex1;
 		
-		tex2 = car01.GetComponent<MoveScript2>().tex2;
+		tex2 = mov1.tex2;
 		
-		tex3 = car01.GetComponent<MoveScript2>().tex3;
+		tex3 = mov1.tex3;
 		
 		
 		InvokeRepeating("Counting",1,1);
@@ -380,13 +374,13 @@ public class FlScript : MonoBehaviour {
 		 
 		questions = new Question[73];
 
-		TextAsset temp1= (TextAsset)Resources.Load(filename, typeof(TextAsset));
+		TextAsset txtAsset= (TextAsset)Resources.Load(filename, typeof(TextAsset));
 
-		XmlDocument myXmlDoc2 = new XmlDocument();
+		XmlDocument xmlDoc = new XmlDocument();
 
-		myXmlDoc2.Load(new StringReader(temp1.text));
+		xmlDoc.Load(new StringReader(txtAsset.text));
 
-		XmlNodeList myXmlNodeList = myXmlDoc2.SelectNodes("/Level1/question");
+		XmlNodeList myXmlNodeList = xmlDoc.SelectNodes("/Level1/question");
 		int k1=0;
 		
 		foreach(XmlNode node in myXmlNodeList)
@@ -728,29 +722,24 @@ if(fuel<0.5)
 			
 			}
 			
-			//1
 			else if(Sec>=10&&Sec<60)
 			{
 			GUI.Label(new Rect(825,15,50,50),"00:"+Sec.ToString(),mystyle3);
 			}
 			
-			//2
 			
 			else if(Sec%60<10&&Sec>=60&&Sec<120)
 			{
 			GUI.Label(new Rect(825,15,50,50),"1:0"+((Sec%60)).ToString(),mystyle3);
 			}
-			//1
 			else if(Sec%60>=10&&Sec>=60&&Sec<120)
 			{
 			GUI.Label(new Rect(825,15,50,50),"1:"+((Sec%60)).ToString(),mystyle3);
 			}
-			//3
 			else if(Sec>=120&&Sec<130)
 			{
 			GUI.Label(new Rect(825,15,50,50),"2:0"+((Sec%60)).ToString(),mystyle3);
 			}
-			//4
 			else if(Sec>=130)
 			{
 			GUI.Label(new Rect(825,15,50,50),"2:"+((Sec%60)).ToString(),mystyle3);

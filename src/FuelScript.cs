@@ -13,7 +13,7 @@ public class FuelScript : MonoBehaviour {
 		gobj= GameObject.Find("Axis");//For name of the gameObject from the scripts
 		
 		
-		fls = (FlScript)gobj.GetComponent("FlScript");
+		fls = gobj.GetComponent<FlScript>();
 		
 		halo = gobj.GetComponent<MonoBehaviour>();
 	}
