@@ -55,11 +55,11 @@ public class CarRotate : MonoBehaviour {
 		
 		
 		Loadingtext.SetActive(false);
-		GameObject aw = GameObject.Find("CarSelect");
+		GameObject carSelect = GameObject.Find("CarSelect");
 
-		if(aw != null)
+		if(carSelect != null)
 		{
-			car = aw.GetComponent<Car>();
+			car = carSelect.GetComponent<Car>();
 			
 
 			car.CarBlack = false;
@@ -87,9 +87,8 @@ public class CarRotate : MonoBehaviour {
 		
 		
 		level = GameObject.Find("Level").GetComponent<Level>();
-		GameObject lop = GameObject.Find ("CarSelect");
-		car = lop.GetComponent<Car> ();
-			DontDestroyOnLoad (lop);
+		car = carSelect.GetComponent<Car> ();
+			DontDestroyOnLoad (carSelect);
 		gobj=GameObject.Find("settings");
 		cam = GameObject.Find("Main Camera");
 		settings = gobj.GetComponent<Settings>();

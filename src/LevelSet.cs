@@ -53,10 +53,10 @@ public class LevelSet : MonoBehaviour
 Screen.orientation = ScreenOrientation.Landscape ;
 		// Both lookups need objects with these exact names; the watermark's GUITexture shows tex3
 		// when the level was not cleared and tex2 when it was.
-		GameObject a = GameObject.Find("Level");
-		level  = a.GetComponent<Level>();
-		GameObject b = GameObject.Find("UnityWatermark-small");
-		leveltext = b.GetComponent<GUITexture>();
+		GameObject levelObject = GameObject.Find("Level");
+		level  = levelObject.GetComponent<Level>();
+		GameObject watermark = GameObject.Find("UnityWatermark-small");
+		leveltext = watermark.GetComponent<GUITexture>();
 		levelone.fontSize =27;
 			levelone.normal.textColor = Color.yellow;
 		levelone.fontSize =27;
@@ -115,7 +115,7 @@ Screen.orientation = ScreenOrientation.Landscape ;
 				{ x = 2;
 					
 					audio.Stop();
-					;audio.clip = clip1;
+					audio.clip = clip1;
 					audio.Play();}
 				leveltext.texture = tex3;
 				if (GUI.Button(new Rect(Screen.width -150,Screen.height -78, 78,78),"",mystyle3))

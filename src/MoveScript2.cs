@@ -73,8 +73,8 @@ public class MoveScript2 : MonoBehaviour {
 		GameObject levelObject=GameObject.Find("Level");
 		level=levelObject.GetComponent<Level>();
 		
-		GameObject ca=GameObject.Find("CarSelect");
-		car=ca.GetComponent<Car>();
+		GameObject carSelect=GameObject.Find("CarSelect");
+		car=carSelect.GetComponent<Car>();
 		
 		
 		GameObject carBody =GameObject.Find("Car_body");
