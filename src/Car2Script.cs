@@ -32,13 +32,13 @@ public class Car2Script : MonoBehaviour {
 
 	}	
 	
-	void funca(){
+	void goForward(){
 		forward();
 	}
 	
 	
 	void Car2Loop(){
-		InvokeRepeating("funca",2,1);
+		InvokeRepeating("goForward",2,1);
 	}
 	
 	//function for car2

@@ -31,12 +31,12 @@ public class SplashScript : MonoBehaviour {
 	
 	public Texture2D workSheetText1;
 	public Texture2D workSheetText2;
-	Texture2D workShetText;
+	Texture2D workSheetText;
 	bool workSheetStatus=false;
 	// Use this for initialization
 	void Start () {
 		
-		workShetText = workSheetText1;
+		workSheetText = workSheetText1;
 		
 		AdMobAndroid.requestInterstital("YOUR_ADMOB_INTERSTITIAL_ID");
 		
@@ -118,7 +118,7 @@ public class SplashScript : MonoBehaviour {
 		}
 		
 		
-		if((!InsClick &&GUI.Button(new Rect(Screen.width*5/6+10, Screen.height/3, 155, 155), workShetText,GUIStyle.none ) ))
+		if((!InsClick &&GUI.Button(new Rect(Screen.width*5/6+10, Screen.height/3, 155, 155), workSheetText,GUIStyle.none ) ))
 		{
 			Application.OpenURL("http://bit.ly/worksheetcount");
 		}
@@ -198,11 +198,11 @@ public class SplashScript : MonoBehaviour {
 	{
 		if(workSheetStatus)
 		{
-			workShetText = workSheetText1;
+			workSheetText = workSheetText1;
 		}
 		else
 		{
-			workShetText =workSheetText2;
+			workSheetText =workSheetText2;
 		}
 		workSheetStatus=workSheetStatus?false:true;
 	}
