@@ -3,10 +3,6 @@
  */
 using UnityEngine;
 
-class EmptySettings{
-	
-}
-
 public class Settings : MonoBehaviour {
 	
 	public bool SoundOn=true;
